@@ -59,7 +59,7 @@ namespace WindowsFormsAppConverter
             }
 
             // Ensure the currently displayed editor settings are committed to the selected row before conversion.
-            CommitEditorSettingsToSelection(resegmentSelectedFile: false);
+            CommitEditorSettingsToSelection(updateStatus: false);
 
             // Ensure log path points to this session output area.
             try
@@ -202,7 +202,7 @@ namespace WindowsFormsAppConverter
             try
             {
                 _convertCts = new CancellationTokenSource();
-                SetConversionUiState(isConverting: true);
+                SetConversionUiState(converting: true);
                 lblStatus.Text = "Converting PDF to TXT...";
 
                 progressMerge.Minimum = 0;
@@ -293,7 +293,7 @@ namespace WindowsFormsAppConverter
             {
                 _convertCts?.Dispose();
                 _convertCts = null;
-                SetConversionUiState(isConverting: false);
+                SetConversionUiState(converting: false);
             }
         }
 

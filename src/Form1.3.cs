@@ -65,7 +65,7 @@ namespace WindowsFormsAppConverter
         {
             foreach (var page in pages)
             {
-                page.Text = CollapseBlankLines(page.Text, maxConsecutiveBlankLines: 1);
+                page.Text = CollapseBlankLines(page.Text, maxBlankLines: 1);
                 page.HasExtractableText = !string.IsNullOrWhiteSpace(page.Text);
 
                 if (!page.HasExtractableText)
@@ -94,7 +94,7 @@ namespace WindowsFormsAppConverter
                     if (i > 0)
                         sb.Append('\f');
                 }
-                else if (settings.PageBreakMode == PageBreakMode.CommentMarkers)
+                else if (settings.PageBreakMode == PageBreakMode.Separator)
                 {
                     if (sb.Length > 0)
                         sb.AppendLine();

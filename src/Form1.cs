@@ -44,6 +44,7 @@ namespace WindowsFormsAppConverter
         private const int ProgressScaledMax = 1000;
         private const int ProgressScaleThresholdPages = 50000;
         private const int HeaderKeyPad = 15;
+        private const bool CreateSubFolderPerPdf = false;
 
         private bool _isConverting;
         private CancellationTokenSource _convertCts;
@@ -452,6 +453,7 @@ namespace WindowsFormsAppConverter
             row.Cells["colSize"].Value = FormatSize(item.SizeBytes);
             row.Cells["colPath"].Value = item.FullPath ?? string.Empty;
             row.Cells["colPath"].ToolTipText = item.FullPath ?? string.Empty;
+            row.Cells["colDelete"].Value = colDelete.Text;
         }
 
         private void ClearFileList()

@@ -7,8 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Syncfusion.Pdf;
 using Syncfusion.Pdf.Parsing;
-using Syncfusion.Pdf.Security;
-using Syncfusion.Pdf.Graphics;
 using Button = System.Windows.Forms.Button;
 using Label = System.Windows.Forms.Label;
 using System.Text;
@@ -892,17 +890,17 @@ namespace WindowsFormsAppConverter
             switch (mode)
             {
                 case TextOutputMode.PlainText:
-                    return ExtractTextFromPageSafe(page, layout: false) ?? string.Empty;
+                    return ExtractTextFromPageSafe(page, withLayout: false) ?? string.Empty;
                 case TextOutputMode.LayoutText:
-                    return ExtractTextFromPageSafe(page, layout: true) ?? string.Empty;
+                    return ExtractTextFromPageSafe(page, withLayout: true) ?? string.Empty;
                 default:
-                    string standard = ExtractTextFromPageSafe(page, layout: false);
+                    string standard = ExtractTextFromPageSafe(page, withLayout: false);
                     if (!string.IsNullOrWhiteSpace(standard))
                     {
                         return standard;
                     }
 
-                    return ExtractTextFromPageSafe(page, layout: true) ?? string.Empty;
+                    return ExtractTextFromPageSafe(page, withLayout: true) ?? string.Empty;
             }
         }
 
@@ -924,9 +922,9 @@ namespace WindowsFormsAppConverter
             switch (mode)
             {
                 case TextOutputMode.PlainText:
-                    return CleanPlainText(ExtractTextFromPageSafe(page, layout: false));
+                    return CleanPlainText(ExtractTextFromPageSafe(page, withLayout: false));
                 case TextOutputMode.LayoutText:
-                    return CleanLayoutText(ExtractTextFromPageSafe(page, layout: true));
+                    return CleanLayoutText(ExtractTextFromPageSafe(page, withLayout: true));
                 default:
                     return ExtractSmartContinuousText(page);
             }
@@ -934,8 +932,8 @@ namespace WindowsFormsAppConverter
 
         private static string ExtractSmartContinuousText(PdfPageBase page)
         {
-            string rawPlain = ExtractTextFromPageSafe(page, layout: false);
-            string rawLayout = ExtractTextFromPageSafe(page, layout: true);
+            string rawPlain = ExtractTextFromPageSafe(page, withLayout: false);
+            string rawLayout = ExtractTextFromPageSafe(page, withLayout: true);
 
             string plain = ReflowText(CleanPlainText(rawPlain));
             string layout = ReflowText(CleanLayoutText(rawLayout));

@@ -1,0 +1,9 @@
+namespace WindowsFormsAppConverter
+{
+    public enum DuplicateMode
+    {
+        Rename,
+        Overwrite,
+        Skip
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsFormsAppConverter
+{
+    public enum PageBreakMode
+    {
+        Separator,
+        FormFeed,
+        None
+    }
+}

@@ -1,0 +1,9 @@
+namespace WindowsFormsAppConverter
+{
+    public enum TextOutputMode
+    {
+        PlainText,
+        LayoutText,
+        ContinuousText
+    }
+}
