@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -268,7 +269,7 @@ namespace WindowsFormsAppConverter.Tests
                         return Close(dialog, "About: ");
                     });
 
-                Assert.Equal(new[] { "TalbeBex PDF to Text Converter Tool", "Version " + Application.ProductVersion, "Demo version" }, labels);
+                Assert.Equal(new[] { "TalbeBex PDF to Text Converter Tool", "Version " + typeof(Form1).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion, "Demo version" }, labels);
             }
         }
 
