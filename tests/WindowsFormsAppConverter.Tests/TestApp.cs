@@ -23,12 +23,15 @@ namespace WindowsFormsAppConverter.Tests
 
         public readonly Form1 Form;
         public readonly string Folder;
+        private readonly SynchronizationContext _testContext = SynchronizationContext.Current;
 
         public TestApp()
         {
             Folder = Path.Combine(Path.GetTempPath(), "talbebex-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             typeof(Form1).Assembly.GetType("WindowsFormsAppConverter.logger").GetProperty("Path").SetValue(null, Path.Combine(Folder, "Logs"));
+            // As under Application.Run: continuations and progress come back to this thread, in order.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form = new Form1();
             Form.WindowState = FormWindowState.Normal;
             Form.Show();
@@ -99,13 +102,14 @@ namespace WindowsFormsAppConverter.Tests
         {
             var shown = new List<string>();
             int next = 0;
+            Form closing = null;
             DateTime limit = DateTime.Now.AddSeconds(30);
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top == null)
+                    if (top == null || top == closing)
                     {
                         return;
                     }
@@ -121,6 +125,7 @@ namespace WindowsFormsAppConverter.Tests
                     }
 
                     shown.Add(Describe(top));
+                    closing = top;
                     top.BeginInvoke(new Action(top.Close));
                 };
                 timer.Start();
@@ -194,6 +199,7 @@ namespace WindowsFormsAppConverter.Tests
             Form.Close();
             Form.Dispose();
             Application.DoEvents();
+            SynchronizationContext.SetSynchronizationContext(_testContext);
             try { Directory.Delete(Folder, true); } catch { }
         }
     }
