@@ -43,11 +43,6 @@ namespace WindowsFormsAppConverter.Tests
             return (T)typeof(Form1).GetField(name, Members).GetValue(Form);
         }
 
-        public void Set(string name, object value)
-        {
-            typeof(Form1).GetField(name, Members).SetValue(Form, value);
-        }
-
         public object Call(string name, params object[] args)
         {
             return typeof(Form1).GetMethod(name, Members).Invoke(Form, args);
