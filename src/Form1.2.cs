@@ -225,6 +225,9 @@ namespace WindowsFormsAppConverter
                     ConvertWorker(jobs, baseFolder, GetDefaultFileSettings(), progress, totalBytes, _convertCts.Token),
                     _convertCts.Token);
 
+                // A run that ended before the await still has its last progress report queued: let it go first.
+                await Task.Yield();
+
                 progressMerge.Value = progressMerge.Maximum;
                 lblStatus.Text = $"Completed: {result.Outputs} TXT file(s) created.";
 
@@ -487,7 +490,7 @@ namespace WindowsFormsAppConverter
                     res.InvalidFiles++;
                     try { logger.WriteLog("Skipped unreadable PDF during conversion: " + job.FilePath + " => " + ex.Message); } catch { }
                 }
-                catch (Exception ex)
+                catch (Exception ex) when (!(ex is OperationCanceledException))
                 {
                     res.Errors.Add(Path.GetFileName(job.FilePath) + ": " + ex.Message);
                     try { logger.WriteLog("Conversion error: " + Path.GetFileName(job.FilePath) + " => " + ex.Message); } catch { }

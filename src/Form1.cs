@@ -395,6 +395,10 @@ namespace WindowsFormsAppConverter
                     return temp;
                 });
 
+                // An add that ended while this one was scanning may already hold some of these files.
+                result.SkippedDuplicates += result.NewItems.RemoveAll(n => _items.Any(x => string.Equals(x.FullPath, n.FullPath, StringComparison.OrdinalIgnoreCase)));
+                result.ImageOnlyLikely = result.NewItems.Count(n => n.IsImageOnlyLikely);
+
                 dataGridFiles.SuspendLayout();
                 foreach (var item in result.NewItems)
                 {

@@ -106,7 +106,7 @@ namespace WindowsFormsAppConverter
 
         private static bool LooksLikeUrlPiece(string cur, string next)
         {
-            var c = (cur ?? "").ToLowerInvariant();
+            var c = GetLastToken(cur).ToLowerInvariant();
             var n = (next ?? "").ToLowerInvariant();
 
             // typical cues
@@ -647,8 +647,9 @@ namespace WindowsFormsAppConverter
             if (e == '/' || e == '\\' || e == '@' || e == '&' || s == '/' || s == '\\')
                 return true;
 
-            // URL-ish: current contains scheme/www and next looks like a domain piece
-            if (current.Contains("http://") || current.Contains("https://") || current.Contains("www."))
+            // URL-ish: current ends in a scheme/www token and next looks like a domain piece
+            var lastToken = GetLastToken(current);
+            if (lastToken.Contains("http://") || lastToken.Contains("https://") || lastToken.Contains("www."))
             {
                 if (Regex.IsMatch(next, @"^[A-Za-z0-9_\-./?#=&%]+$"))
                     return true;

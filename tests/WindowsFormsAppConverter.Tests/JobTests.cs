@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -216,6 +217,24 @@ namespace WindowsFormsAppConverter.Tests
                 Assert.Equal("Conversion cancelled.", app.Status);
                 Assert.Equal("Convert to TXT", convert.Text);
                 Assert.True(Directory.GetFiles(app.Folder, "*.txt").Length < 5);
+
+                // Cancelled while the last PDF is open: the worker waits at its log line until the cancel is in.
+                app.Call("ClearFileList");
+                app.Add(app.MakePdf("last.pdf", TwoLines));
+                object logLock = typeof(Form1).Assembly.GetType("WindowsFormsAppConverter.logger").GetField("_sync", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                shown = app.WithDialogs(() =>
+                {
+                    Monitor.Enter(logLock);
+                    object run = app.Call("ConvertToTextAsync");
+                    DateTime opened = DateTime.Now.AddSeconds(1.5);
+                    app.Wait(() => DateTime.Now > opened);
+                    convert.PerformClick();
+                    Monitor.Exit(logLock);
+                    return run;
+                });
+
+                Assert.Equal("Cancelled: Conversion cancelled.", shown.Last());
+                Assert.DoesNotContain("Conversion error", File.ReadAllText(Path.Combine(app.Folder, "Logs", "PdfToText.log")));
             }
         }
 

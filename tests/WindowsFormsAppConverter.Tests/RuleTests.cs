@@ -238,11 +238,11 @@ namespace WindowsFormsAppConverter.Tests
             {
                 string text = (string)app.Call("ReflowText",
                     "INTRODUCTION\nThe quick brown fox jum-\nped over the lazy dog and\nkept running. See https://www.example.com/docs/\n" +
-                    "guide.html for more.\n- first item\n- second item");
+                    "guide.html for more and\nthen\nread on.\n- first item\n- second item");
 
                 Assert.Equal(
                     "INTRODUCTION\r\nThe quick brown fox jumped over the lazy dog and kept running. " +
-                    "See https://www.example.com/docs/guide.html for more.\r\n- first item\r\n- second item", text);
+                    "See https://www.example.com/docs/guide.html for more and then read on.\r\n- first item\r\n- second item", text);
             }
         }
 
