@@ -205,9 +205,9 @@ namespace WindowsFormsAppConverter
                 SetConversionUiState(converting: true);
                 lblStatus.Text = "Converting PDF to TXT...";
 
-                progressMerge.Minimum = 0;
-                progressMerge.Maximum = progressMax;
-                progressMerge.Value = 0;
+                progressConvert.Minimum = 0;
+                progressConvert.Maximum = progressMax;
+                progressConvert.Value = 0;
 
                 var progress = new Progress<WorkerProgressInfo>(info =>
                 {
@@ -215,7 +215,7 @@ namespace WindowsFormsAppConverter
                         ? info.TotalPagesDone
                         : (int)Math.Round((info.TotalPagesDone / (double)totalPages) * progressMax);
 
-                    progressMerge.Value = Math.Min(progressMerge.Maximum, Math.Max(0, displayValue));
+                    progressConvert.Value = Math.Min(progressConvert.Maximum, Math.Max(0, displayValue));
                     lblStatus.Text = $"Converting {info.FileName} page {info.FilePageNumber}/{info.FilePageCount} ({info.TotalPagesDone}/{info.TotalPages})";
                 });
 
@@ -228,7 +228,7 @@ namespace WindowsFormsAppConverter
                 // A run that ended before the await still has its last progress report queued: let it go first.
                 await Task.Yield();
 
-                progressMerge.Value = progressMerge.Maximum;
+                progressConvert.Value = progressConvert.Maximum;
                 lblStatus.Text = $"Completed: {result.Outputs} TXT file(s) created.";
 
                 if (result.Errors.Count > 0)

@@ -25,7 +25,7 @@ namespace WindowsFormsAppConverter
             this.lblStatus = new System.Windows.Forms.Label();
             this.panelBottom = new System.Windows.Forms.Panel();
             this.panelBottomInner = new System.Windows.Forms.Panel();
-            this.btnMergePdf = new System.Windows.Forms.Button();
+            this.btnConvert = new System.Windows.Forms.Button();
             this.btnClearListBottom = new System.Windows.Forms.Button();
             this.btnBrowsePath = new System.Windows.Forms.Button();
             this.panelPathBorder = new System.Windows.Forms.Panel();
@@ -73,7 +73,7 @@ namespace WindowsFormsAppConverter
             this.queueTopPanel = new System.Windows.Forms.Panel();
             this.queueNote = new System.Windows.Forms.Label();
             this.queueTitle = new System.Windows.Forms.Label();
-            this.progressMerge = new System.Windows.Forms.ProgressBar();
+            this.progressConvert = new System.Windows.Forms.ProgressBar();
             this.colIndex = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colFileName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colPages = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -313,7 +313,7 @@ namespace WindowsFormsAppConverter
             this.panelBottomInner.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.panelBottomInner.BackColor = System.Drawing.Color.White;
-            this.panelBottomInner.Controls.Add(this.btnMergePdf);
+            this.panelBottomInner.Controls.Add(this.btnConvert);
             this.panelBottomInner.Controls.Add(this.btnClearListBottom);
             this.panelBottomInner.Controls.Add(this.btnBrowsePath);
             this.panelBottomInner.Controls.Add(this.panelPathBorder);
@@ -323,20 +323,20 @@ namespace WindowsFormsAppConverter
             this.panelBottomInner.Size = new System.Drawing.Size(1372, 46);
             this.panelBottomInner.TabIndex = 0;
             // 
-            // btnMergePdf
+            // btnConvert
             // 
-            this.btnMergePdf.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnMergePdf.BackColor = System.Drawing.Color.FromArgb(35, 39, 44);
-            this.btnMergePdf.FlatAppearance.BorderSize = 0;
-            this.btnMergePdf.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMergePdf.Font = new System.Drawing.Font("Segoe UI", 11F);
-            this.btnMergePdf.ForeColor = System.Drawing.Color.White;
-            this.btnMergePdf.Location = new System.Drawing.Point(1204, 6);
-            this.btnMergePdf.Name = "btnMergePdf";
-            this.btnMergePdf.Size = new System.Drawing.Size(164, 34);
-            this.btnMergePdf.TabIndex = 4;
-            this.btnMergePdf.Text = "Convert to TXT";
-            this.btnMergePdf.UseVisualStyleBackColor = false;
+            this.btnConvert.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnConvert.BackColor = System.Drawing.Color.FromArgb(35, 39, 44);
+            this.btnConvert.FlatAppearance.BorderSize = 0;
+            this.btnConvert.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnConvert.Font = new System.Drawing.Font("Segoe UI", 11F);
+            this.btnConvert.ForeColor = System.Drawing.Color.White;
+            this.btnConvert.Location = new System.Drawing.Point(1204, 6);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(164, 34);
+            this.btnConvert.TabIndex = 4;
+            this.btnConvert.Text = "Convert to TXT";
+            this.btnConvert.UseVisualStyleBackColor = false;
             // 
             // btnClearListBottom
             // 
@@ -416,7 +416,7 @@ namespace WindowsFormsAppConverter
             // 
             this.panelRight.BackColor = System.Drawing.Color.FromArgb(243, 246, 250);
             this.panelRight.Controls.Add(this._contentLayout);
-            this.panelRight.Controls.Add(this.progressMerge);
+            this.panelRight.Controls.Add(this.progressConvert);
             this.panelRight.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelRight.Location = new System.Drawing.Point(0, 72);
             this.panelRight.Name = "panelRight";
@@ -1041,14 +1041,14 @@ namespace WindowsFormsAppConverter
             this.queueTitle.TabIndex = 0;
             this.queueTitle.Text = "Queue";
             // 
-            // progressMerge
+            // progressConvert
             // 
-            this.progressMerge.Dock = System.Windows.Forms.DockStyle.Top;
-            this.progressMerge.Location = new System.Drawing.Point(0, 0);
-            this.progressMerge.Name = "progressMerge";
-            this.progressMerge.Size = new System.Drawing.Size(1400, 4);
-            this.progressMerge.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
-            this.progressMerge.TabIndex = 0;
+            this.progressConvert.Dock = System.Windows.Forms.DockStyle.Top;
+            this.progressConvert.Location = new System.Drawing.Point(0, 0);
+            this.progressConvert.Name = "progressConvert";
+            this.progressConvert.Size = new System.Drawing.Size(1400, 4);
+            this.progressConvert.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
+            this.progressConvert.TabIndex = 0;
             // 
             // colIndex
             // 

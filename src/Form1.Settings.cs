@@ -509,7 +509,7 @@ namespace WindowsFormsAppConverter
             _chkRemoveHeaders.Enabled = !converting;
             chkPageWiseText.Enabled = !converting;
 
-            btnMergePdf.Text = converting ? "Cancel" : "Convert to TXT";
+            btnConvert.Text = converting ? "Cancel" : "Convert to TXT";
         }
 
         private static void BindCombo<T>(ComboBox combo, params ComboOption<T>[] options)

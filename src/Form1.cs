@@ -71,7 +71,7 @@ namespace WindowsFormsAppConverter
         private Label lblStatus;
         private Panel panelBottom;
         private Panel panelBottomInner;
-        private Button btnMergePdf;
+        private Button btnConvert;
         private Button btnClearListBottom;
         private Button btnBrowsePath;
         private Panel panelPathBorder;
@@ -79,7 +79,7 @@ namespace WindowsFormsAppConverter
         private TextBox txtOutputPath;
         private Label lblPath;
         private Panel panelRight;
-        private ProgressBar progressMerge;
+        private ProgressBar progressConvert;
         private TableLayoutPanel _contentLayout;
         private Panel _settingsHost;
         private TableLayoutPanel settingsRootLayout;
@@ -136,7 +136,7 @@ namespace WindowsFormsAppConverter
             this.InitializeComponent();
             this.InitializeEnhancedUi();
             Text = "TalbeBex PDF to Text Converter Tool";
-            btnMergePdf.Text = "Convert to TXT";
+            btnConvert.Text = "Convert to TXT";
             btnAddFilesBig.Text = "Browse PDFs";
             lblDropHint.Text = "Drop PDF files here to extract embedded text in batch.";
             lblStatus.Text = "Ready";
@@ -149,7 +149,7 @@ namespace WindowsFormsAppConverter
             btnAddFilesBig.Click += BtnAddFilesBig_Click;
             btnClearListBottom.Click += (s, e) => ClearFileList();
             btnBrowsePath.Click += BtnBrowsePath_Click;
-            btnMergePdf.Click += BtnConvert_Click;
+            btnConvert.Click += BtnConvert_Click;
             lblAddPdf.Click += BtnAddFilesBig_Click;
             lblClearList.Click += (s, e) => ClearFileList();
             lblBuyNow.Click += (s, e) => OpenUrl(ProductUrl);
@@ -161,7 +161,7 @@ namespace WindowsFormsAppConverter
             panelDropZone.DragDrop += PanelDropZone_DragDrop;
             dataGridFiles.CellContentClick += DataGridFiles_CellContentClick;
             dataGridFiles.DataError += (s, e) => e.ThrowException = false;
-            progressMerge.Value = 0;
+            progressConvert.Value = 0;
         }
 
         private async void BtnAddFilesBig_Click(object sender, EventArgs e)
@@ -307,7 +307,7 @@ namespace WindowsFormsAppConverter
             }
 
             btnAddFilesBig.Enabled = false;
-            btnMergePdf.Enabled = false;
+            btnConvert.Enabled = false;
             Cursor = Cursors.WaitCursor;
             lblStatus.Text = "Reading PDF files...";
 
@@ -437,7 +437,7 @@ namespace WindowsFormsAppConverter
             {
                 Cursor = Cursors.Default;
                 btnAddFilesBig.Enabled = true;
-                btnMergePdf.Enabled = true;
+                btnConvert.Enabled = true;
             }
         }
 
@@ -464,7 +464,7 @@ namespace WindowsFormsAppConverter
         {
             _items.Clear();
             dataGridFiles.Rows.Clear();
-            progressMerge.Value = 0;
+            progressConvert.Value = 0;
             _editorBoundItem = null;
             LoadSettingsIntoEditor(GetDefaultFileSettings());
             lblStatus.Text = "List cleared.";

@@ -183,7 +183,7 @@ namespace WindowsFormsAppConverter.Tests
                 Assert.Contains("- TXT outputs: 1", shown[1]);
                 Assert.Equal(2, shown.Count);
                 Assert.Equal("Completed: 1 TXT file(s) created.", app.Status);
-                var progress = app.Get<ProgressBar>("progressMerge");
+                var progress = app.Get<ProgressBar>("progressConvert");
                 Assert.Equal(progress.Maximum, progress.Value);
                 Assert.Equal("---- Page 1 ----" + Environment.NewLine + Environment.NewLine + "Alpha page one",
                     File.ReadAllText(Path.Combine(app.Folder, "report_text.txt")));
@@ -201,7 +201,7 @@ namespace WindowsFormsAppConverter.Tests
                 }
 
                 app.Add(app.Folder);
-                var convert = app.Get<Button>("btnMergePdf");
+                var convert = app.Get<Button>("btnConvert");
                 string textWhileConverting = null;
 
                 var shown = app.WithDialogs(() =>
