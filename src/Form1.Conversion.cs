@@ -152,8 +152,8 @@ namespace WindowsFormsAppConverter
 
                 MessageBox.Show(
                     "Demo version:\n\n" +
-                    $"- Max files per run: {5}\n" +
-                    $"- Exported pages per PDF: {1} (first selected page only)\n" +
+                    $"- Max files per run: {DemoMaxFilesPerRun}\n" +
+                    $"- Exported pages per PDF: {DemoMaxPagesPerFile} (first selected page only)\n" +
                     $"- Demo exports are limited to the first {DemoMaxCharactersPerPage} characters per extracted page\n" +
                     (partialFile ? "- Only the first selected page of each allowed PDF will be exported in demo mode\n" : "") +
                     "\nActivate the full version to remove demo limits and export the full text.",
@@ -377,9 +377,7 @@ namespace WindowsFormsAppConverter
                             cancellationToken.ThrowIfCancellationRequested();
 
                             int pageNo = pagesToExport[selIndex];
-                            string pageText;
-
-                            pageText = ExtractCleanedTextForMode(loaded.Pages[pageNo - 1], jobSettings.OutputMode);
+                            string pageText = ExtractCleanedTextForMode(loaded.Pages[pageNo - 1], jobSettings.OutputMode);
 
                             bool truncated = false;
                             if (_isDemoVersion)

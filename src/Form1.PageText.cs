@@ -65,7 +65,7 @@ namespace WindowsFormsAppConverter
         {
             foreach (var page in pages)
             {
-                page.Text = CollapseBlankLines(page.Text, maxBlankLines: 1);
+                page.Text = CollapseBlankLines(page.Text, maxBlankLines: MaxBlankLinesInARow);
                 page.HasExtractableText = !string.IsNullOrWhiteSpace(page.Text);
 
                 if (!page.HasExtractableText)

@@ -1100,7 +1100,7 @@ namespace WindowsFormsAppConverter
 
             output = FixHyphenationAndWrappedUrls(output);
             string merged = string.Join(Environment.NewLine, output);
-            return CollapseBlankLines(merged, 1);
+            return CollapseBlankLines(merged, MaxBlankLinesInARow);
         }
 
         private static string CleanLayoutText(string raw)
@@ -1123,7 +1123,7 @@ namespace WindowsFormsAppConverter
             }
 
             string merged = string.Join(Environment.NewLine, output);
-            return CollapseBlankLines(merged, 1);
+            return CollapseBlankLines(merged, MaxBlankLinesInARow);
         }
 
     }

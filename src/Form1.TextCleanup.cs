@@ -171,7 +171,7 @@ namespace WindowsFormsAppConverter
                 AppendReflowedBlock(block, flow);
             }
 
-            flow = CollapseBlankRuns(flow, 1);
+            flow = CollapseBlankRuns(flow, MaxBlankLinesInARow);
             return string.Join("\r\n", flow).Trim();
         }
 
